@@ -202,8 +202,9 @@ namespace SmartDataManager
                             WiFi.WaitScaleData();
                             wiFiProcess = WiFiProcess.WaitScaleData;
                             // The timer starts only here, so idle counting begins once the wait
-                            // for scale data has been set up.
-                            timer1.Enabled = true;
+                            // for scale data has been set up. It is started on the UI thread,
+                            // since a timer ticks only on the thread that starts it.
+                            this.Invoke((MethodInvoker)delegate { timer1.Enabled = true; });
                             break;
                         }
                     // Only one flag is handled per pass, in the order measure, current, status,

@@ -1,10 +1,161 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.IO.Ports;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace SmartDataManager
 {
     public partial class Form1 : Form
     {
+        /// <summary>
+        /// The steps of Scale_WiFi_Process, in the order a connection goes through them.
+        /// </summary>
+        enum WiFiProcess
+        {
+            Init,
+            Scan,
+            SetAP,
+            Connect,
+            ThreadOpen,
+            WaitScaleData,
+            historicaldata,
+            ClearScaleData,
+            ReadTime,
+            WriteTime,
+            ReadStatus,
+            Disconnect,
+        }
+
+        const string Str_WEIGIT_UNIT_KG = MBF6010.Str_WEIGHT_kg;
+        const string Str_WEIGIT_UNIT_LB = MBF6010.Str_WEIGHT_lb;
+        const string Str_HEIGIT_UNIT_CM = MBF6010.Str_HEIGHT_cm;
+        const string Str_HEIGIT_UNIT_FT = MBF6010.Str_HEIGHT_ft;
+        const string Str_HEIGIT_UNIT_IN = MBF6010.Str_HEIGHT_in;
+        const string Str_HEIGIT_PL = MBF6010.Str_HEIGHT_pl;
+        /// <summary>
+        /// DP37xx labels. Main_Process strips the lines of spaces and lower-cases them before
+        /// matching, and strips some labels with case-sensitive Replace, so these are lower case
+        /// with no spaces.
+        /// </summary>
+        const string Str_Model = "model";
+        const string Str_SN = "sn";
+        const string Str_ID = "id";
+        const string Str_GROSS_WEIGIT_EN = "gross";
+        const string Str_GROSS_WEIGIT_PL = "brutto";
+        const string Str_GROSS_WEIGIT_IT = "lordo";
+        const string Str_TARE_WEIGIT_EN = "tare";
+        const string Str_TARE_WEIGIT_PL = "tara";
+        const string Str_TARE_WEIGIT_IT = "tara";
+        const string Str_PRETARE_WEIGIT_EN = "pretare";
+        const string Str_PRETARE_WEIGIT_PL = "pre-tara";
+        const string Str_PRETARE_WEIGIT_IT = "pretara";
+        const string Str_NET_WEIGIT_EN = "net";
+        const string Str_NET_WEIGIT_PL = "netto";
+        const string Str_NET_WEIGIT_IT = "netto";
+        const string Str_HEIGIT_EN = "height";
+        const string Str_HEIGIT_IT = "altezza";
+        const string Str_BMI = "bmi";
+
+        bool Auto;
+        bool Choose;
+        bool bEnableHeightKeyIn;
+        string ChooseAPname = "";
+        int count;
+        int iScaleHeightFt;
+        int iHeightFt;
+        float fGrossWeight;
+        float fTareWeight;
+        float fNetWeight;
+        float fWeightKg;
+        float fScaleHeight;
+        float fHeightCm;
+        float fHeightIn;
+        float fScaleBMI;
+        float fBMI;
+        Point Mouse_offset;
+        MAseries_VCOM.Mask mask;
+        SerialPort ScaleSerialPort = new SerialPort();
+        Local_DataBase.DataBaseClass DBLocal = new Local_DataBase.DataBaseClass();
+        WiFiProcess wiFiProcess;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // Measurer_Register is the program's one table; it is made with the database file.
+            if (!File.Exists(Setting.DataBasePath))
+                DBLocal.CreatePDB(Setting.DataBasePath);
+            // Com_Port also turns off the cross-thread check that the two loops below rely on.
+            Com_Port();
+            comboBox1.Items.Add(Model.ModelName(Model.ModelType.MBF6010));
+            comboBox1.Items.Add("DP37xx");
+            comboBox1.SelectedIndex = 0;
+            if (Properties.Settings.Default.Auto)
+                radioButton1.Checked = true;
+            else
+                radioButton2.Checked = true;
+            // Neither loop returns, so each gets a background thread that ends with the program.
+            new Thread(Main_Process) { IsBackground = true }.Start();
+            new Thread(Scale_WiFi_Process) { IsBackground = true }.Start();
+        }
+
+        //開啟串列埠
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // comboBox2 holds the number only; Com_Port dropped the "COM" prefix.
+            ScaleSerialPort.PortName = "COM" + comboBox2.Text;
+            ScaleSerialPort.Open();
+            new Thread(Scale_Serial_Process) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// True when the line holds the label followed by a number and a weight unit, as in
+        /// "net68.40kg". unit is 1 for kg and 2 for lb.
+        /// </summary>
+        bool TryParse_Weight(string line, string label, out float value, out int unit)
+        {
+            value = 0f;
+            unit = 0;
+            int iPos = line.IndexOf(label);
+            if (-1 == iPos)
+                return false;
+            line = line.Substring(iPos + label.Length);
+            iPos = line.IndexOf(Str_WEIGIT_UNIT_KG);
+            if (-1 != iPos)
+            {
+                unit = 1;
+            }
+            else
+            {
+                iPos = line.IndexOf(Str_WEIGIT_UNIT_LB);
+                if (-1 == iPos)
+                    return false;
+                unit = 2;
+            }
+            return float.TryParse(line.Substring(0, iPos), out value);
+        }
+
+        /// <summary>
+        /// Works out the BMI from fWeightKg and the height held in fHeightCm, or in iHeightFt and
+        /// fHeightIn when the height is in ft/in, to one decimal; no height gives 0. With bScale
+        /// the result stands in for the scale's own BMI (fScaleBMI), as when the scale prints
+        /// "N/A"; otherwise it goes to fBMI.
+        /// </summary>
+        void UpdateBMI(bool bScale)
+        {
+            float fHeightM = (UserInfo.UnitHeight == "ft/in") ? (iHeightFt * 12 + fHeightIn) * 0.0254f : fHeightCm / 100f;
+            float fValue = (fHeightM > 0f) ? (float)Math.Round(fWeightKg / (fHeightM * fHeightM), 1) : 0f;
+            if (bScale)
+                fScaleBMI = fValue;
+            else
+                fBMI = fValue;
+        }
+
         /// <summary>
         /// Polls ScaleSerial.Data forever and parses it by the model chosen in comboBox1:
         /// "MBF-6010" sends a multi-line report, "DP37xx" sends one labelled value per line.

@@ -344,8 +344,9 @@ namespace SmartDataManager
             client.Close();
         }
         /// <summary>
-        /// ScaleName is filled by ScanScale. ScaleAPIP is the address used for the ping, the status
-        /// command and the connection on port 5001.
+        /// ScaleName is filled by ScanScale. ScaleAPIP, read from the application setting of the same
+        /// name, is the address used for the ping, the status command and the connection on port
+        /// 5001.
         /// </summary>
         public class ScaleWiFi
         {
@@ -356,7 +357,7 @@ namespace SmartDataManager
             public static string[] ScaleName;
             public static string Data = "";
             public static string ScaleAPName = "";
-            public static string ScaleAPIP = "192.168.43.1";
+            public static string ScaleAPIP = Properties.Settings.Default.ScaleAPIP;
             public static string APName = "";
             public static string APPassword = "";
             public static string APIP = "";
