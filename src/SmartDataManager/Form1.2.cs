@@ -815,7 +815,7 @@ namespace SmartDataManager
             if (((TextBox)ctrl).InvokeRequired)
             {
                 SetTextBoxCallback dDataDelegate = new SetTextBoxCallback(SetTextBoxText);
-                this.Invoke(dDataDelegate, ctrl, text);
+                ((TextBox)ctrl).Invoke(dDataDelegate, ctrl, text);
             }
             else
             {
