@@ -160,9 +160,9 @@ namespace SmartDataManager
             this.button1.Location = new System.Drawing.Point(200, 12);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(80, 25);
+            this.button1.TabIndex = 3;
             this.button1.Text = "Open port";
             this.button1.UseVisualStyleBackColor = false;
-            this.button1.TabIndex = 3;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // radioButton1
@@ -172,10 +172,10 @@ namespace SmartDataManager
             this.radioButton1.Location = new System.Drawing.Point(300, 16);
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Size = new System.Drawing.Size(47, 17);
+            this.radioButton1.TabIndex = 4;
             this.radioButton1.TabStop = true;
             this.radioButton1.Text = "Auto";
             this.radioButton1.UseVisualStyleBackColor = true;
-            this.radioButton1.TabIndex = 4;
             this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
             // 
             // radioButton2
@@ -185,10 +185,10 @@ namespace SmartDataManager
             this.radioButton2.Location = new System.Drawing.Point(360, 16);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Size = new System.Drawing.Size(60, 17);
+            this.radioButton2.TabIndex = 5;
             this.radioButton2.TabStop = true;
             this.radioButton2.Text = "Manual";
             this.radioButton2.UseVisualStyleBackColor = true;
-            this.radioButton2.TabIndex = 5;
             this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
             // 
             // button10
@@ -197,9 +197,9 @@ namespace SmartDataManager
             this.button10.Location = new System.Drawing.Point(440, 12);
             this.button10.Name = "button10";
             this.button10.Size = new System.Drawing.Size(130, 25);
+            this.button10.TabIndex = 6;
             this.button10.Text = "Single measurement";
             this.button10.UseVisualStyleBackColor = false;
-            this.button10.TabIndex = 6;
             this.button10.Click += new System.EventHandler(this.button10_Click);
             // 
             // button11
@@ -209,9 +209,9 @@ namespace SmartDataManager
             this.button11.Location = new System.Drawing.Point(580, 12);
             this.button11.Name = "button11";
             this.button11.Size = new System.Drawing.Size(80, 25);
+            this.button11.TabIndex = 7;
             this.button11.Text = "Print";
             this.button11.UseVisualStyleBackColor = false;
-            this.button11.TabIndex = 7;
             this.button11.Click += new System.EventHandler(this.button11_Click);
             // 
             // button12
@@ -221,9 +221,9 @@ namespace SmartDataManager
             this.button12.Location = new System.Drawing.Point(670, 12);
             this.button12.Name = "button12";
             this.button12.Size = new System.Drawing.Size(100, 25);
+            this.button12.TabIndex = 8;
             this.button12.Text = "Add new user";
             this.button12.UseVisualStyleBackColor = false;
-            this.button12.TabIndex = 8;
             this.button12.Click += new System.EventHandler(this.button12_Click);
             // 
             // button6
@@ -232,9 +232,9 @@ namespace SmartDataManager
             this.button6.Location = new System.Drawing.Point(950, 12);
             this.button6.Name = "button6";
             this.button6.Size = new System.Drawing.Size(80, 25);
+            this.button6.TabIndex = 9;
             this.button6.Text = "Website";
             this.button6.UseVisualStyleBackColor = false;
-            this.button6.TabIndex = 9;
             this.button6.Click += new System.EventHandler(this.button6_Click);
             // 
             // button7
@@ -243,9 +243,9 @@ namespace SmartDataManager
             this.button7.Location = new System.Drawing.Point(1040, 12);
             this.button7.Name = "button7";
             this.button7.Size = new System.Drawing.Size(80, 25);
+            this.button7.TabIndex = 10;
             this.button7.Text = "E-mail";
             this.button7.UseVisualStyleBackColor = false;
-            this.button7.TabIndex = 10;
             this.button7.Click += new System.EventHandler(this.button7_Click);
             // 
             // panel2
@@ -285,9 +285,9 @@ namespace SmartDataManager
             this.textBoxModel.Name = "textBoxModel";
             this.textBoxModel.ReadOnly = true;
             this.textBoxModel.Size = new System.Drawing.Size(118, 13);
+            this.textBoxModel.TabIndex = 14;
             this.textBoxModel.TabStop = false;
             this.textBoxModel.Text = "MODEL";
-            this.textBoxModel.TabIndex = 14;
             // 
             // textBoxModel_v
             // 
@@ -304,9 +304,9 @@ namespace SmartDataManager
             this.textBoxSN.Name = "textBoxSN";
             this.textBoxSN.ReadOnly = true;
             this.textBoxSN.Size = new System.Drawing.Size(118, 13);
+            this.textBoxSN.TabIndex = 16;
             this.textBoxSN.TabStop = false;
             this.textBoxSN.Text = "SERIAL NUMBER";
-            this.textBoxSN.TabIndex = 16;
             // 
             // textBoxSN_v
             // 
@@ -323,9 +323,9 @@ namespace SmartDataManager
             this.textBoxDateTime.Name = "textBoxDateTime";
             this.textBoxDateTime.ReadOnly = true;
             this.textBoxDateTime.Size = new System.Drawing.Size(118, 13);
+            this.textBoxDateTime.TabIndex = 18;
             this.textBoxDateTime.TabStop = false;
             this.textBoxDateTime.Text = "DATE/TIME";
-            this.textBoxDateTime.TabIndex = 18;
             // 
             // textBoxDateTime_v
             // 
@@ -342,9 +342,9 @@ namespace SmartDataManager
             this.textBoxBodyType.Name = "textBoxBodyType";
             this.textBoxBodyType.ReadOnly = true;
             this.textBoxBodyType.Size = new System.Drawing.Size(118, 13);
+            this.textBoxBodyType.TabIndex = 20;
             this.textBoxBodyType.TabStop = false;
             this.textBoxBodyType.Text = "BODY TYPE";
-            this.textBoxBodyType.TabIndex = 20;
             // 
             // textBoxBodyType_v
             // 
@@ -361,9 +361,9 @@ namespace SmartDataManager
             this.textBoxGender.Name = "textBoxGender";
             this.textBoxGender.ReadOnly = true;
             this.textBoxGender.Size = new System.Drawing.Size(118, 13);
+            this.textBoxGender.TabIndex = 22;
             this.textBoxGender.TabStop = false;
             this.textBoxGender.Text = "GENDER";
-            this.textBoxGender.TabIndex = 22;
             // 
             // textBoxGender_v
             // 
@@ -380,9 +380,9 @@ namespace SmartDataManager
             this.textBoxAge.Name = "textBoxAge";
             this.textBoxAge.ReadOnly = true;
             this.textBoxAge.Size = new System.Drawing.Size(118, 13);
+            this.textBoxAge.TabIndex = 24;
             this.textBoxAge.TabStop = false;
             this.textBoxAge.Text = "AGE";
-            this.textBoxAge.TabIndex = 24;
             // 
             // textBoxAge_v
             // 
@@ -399,9 +399,9 @@ namespace SmartDataManager
             this.textBoxHeight.Name = "textBoxHeight";
             this.textBoxHeight.ReadOnly = true;
             this.textBoxHeight.Size = new System.Drawing.Size(118, 13);
+            this.textBoxHeight.TabIndex = 26;
             this.textBoxHeight.TabStop = false;
             this.textBoxHeight.Text = "HEIGHT";
-            this.textBoxHeight.TabIndex = 26;
             // 
             // textBoxHeight_v
             // 
@@ -426,9 +426,9 @@ namespace SmartDataManager
             this.textBoxPresetTare.Name = "textBoxPresetTare";
             this.textBoxPresetTare.ReadOnly = true;
             this.textBoxPresetTare.Size = new System.Drawing.Size(118, 13);
+            this.textBoxPresetTare.TabIndex = 29;
             this.textBoxPresetTare.TabStop = false;
             this.textBoxPresetTare.Text = "PRESET TARE";
-            this.textBoxPresetTare.TabIndex = 29;
             // 
             // textBoxPresetTare_v
             // 
@@ -453,9 +453,9 @@ namespace SmartDataManager
             this.textBoxNetWeight.Name = "textBoxNetWeight";
             this.textBoxNetWeight.ReadOnly = true;
             this.textBoxNetWeight.Size = new System.Drawing.Size(118, 13);
+            this.textBoxNetWeight.TabIndex = 32;
             this.textBoxNetWeight.TabStop = false;
             this.textBoxNetWeight.Text = "NET WEIGHT";
-            this.textBoxNetWeight.TabIndex = 32;
             // 
             // textBoxNetWeight_v
             // 
@@ -480,9 +480,9 @@ namespace SmartDataManager
             this.textBoxBMI.Name = "textBoxBMI";
             this.textBoxBMI.ReadOnly = true;
             this.textBoxBMI.Size = new System.Drawing.Size(118, 13);
+            this.textBoxBMI.TabIndex = 35;
             this.textBoxBMI.TabStop = false;
             this.textBoxBMI.Text = "BMI";
-            this.textBoxBMI.TabIndex = 35;
             // 
             // textBoxBMI_v
             // 
@@ -499,9 +499,9 @@ namespace SmartDataManager
             this.textBoxBF.Name = "textBoxBF";
             this.textBoxBF.ReadOnly = true;
             this.textBoxBF.Size = new System.Drawing.Size(118, 13);
+            this.textBoxBF.TabIndex = 37;
             this.textBoxBF.TabStop = false;
             this.textBoxBF.Text = "BF%";
-            this.textBoxBF.TabIndex = 37;
             // 
             // textBoxBF_v
             // 
@@ -526,9 +526,9 @@ namespace SmartDataManager
             this.textBoxFFM.Name = "textBoxFFM";
             this.textBoxFFM.ReadOnly = true;
             this.textBoxFFM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxFFM.TabIndex = 40;
             this.textBoxFFM.TabStop = false;
             this.textBoxFFM.Text = "FFM";
-            this.textBoxFFM.TabIndex = 40;
             // 
             // textBoxFFM_v
             // 
@@ -553,9 +553,9 @@ namespace SmartDataManager
             this.textBoxFM.Name = "textBoxFM";
             this.textBoxFM.ReadOnly = true;
             this.textBoxFM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxFM.TabIndex = 43;
             this.textBoxFM.TabStop = false;
             this.textBoxFM.Text = "FM";
-            this.textBoxFM.TabIndex = 43;
             // 
             // textBoxFM_v
             // 
@@ -580,9 +580,9 @@ namespace SmartDataManager
             this.textBoxBM.Name = "textBoxBM";
             this.textBoxBM.ReadOnly = true;
             this.textBoxBM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxBM.TabIndex = 46;
             this.textBoxBM.TabStop = false;
             this.textBoxBM.Text = "BM";
-            this.textBoxBM.TabIndex = 46;
             // 
             // textBoxBM_v
             // 
@@ -607,9 +607,9 @@ namespace SmartDataManager
             this.textBoxMM.Name = "textBoxMM";
             this.textBoxMM.ReadOnly = true;
             this.textBoxMM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxMM.TabIndex = 49;
             this.textBoxMM.TabStop = false;
             this.textBoxMM.Text = "MM";
-            this.textBoxMM.TabIndex = 49;
             // 
             // textBoxMM_v
             // 
@@ -634,9 +634,9 @@ namespace SmartDataManager
             this.textBoxBMR.Name = "textBoxBMR";
             this.textBoxBMR.ReadOnly = true;
             this.textBoxBMR.Size = new System.Drawing.Size(118, 13);
+            this.textBoxBMR.TabIndex = 52;
             this.textBoxBMR.TabStop = false;
             this.textBoxBMR.Text = "BMR";
-            this.textBoxBMR.TabIndex = 52;
             // 
             // textBoxBMR_v
             // 
@@ -661,9 +661,9 @@ namespace SmartDataManager
             this.textBoxTBW.Name = "textBoxTBW";
             this.textBoxTBW.ReadOnly = true;
             this.textBoxTBW.Size = new System.Drawing.Size(118, 13);
+            this.textBoxTBW.TabIndex = 55;
             this.textBoxTBW.TabStop = false;
             this.textBoxTBW.Text = "TBW";
-            this.textBoxTBW.TabIndex = 55;
             // 
             // textBoxTBW_v
             // 
@@ -688,9 +688,9 @@ namespace SmartDataManager
             this.textBoxTBWP.Name = "textBoxTBWP";
             this.textBoxTBWP.ReadOnly = true;
             this.textBoxTBWP.Size = new System.Drawing.Size(118, 13);
+            this.textBoxTBWP.TabIndex = 58;
             this.textBoxTBWP.TabStop = false;
             this.textBoxTBWP.Text = "TBW%";
-            this.textBoxTBWP.TabIndex = 58;
             // 
             // textBoxTBWP_v
             // 
@@ -715,9 +715,9 @@ namespace SmartDataManager
             this.textBoxSMP.Name = "textBoxSMP";
             this.textBoxSMP.ReadOnly = true;
             this.textBoxSMP.Size = new System.Drawing.Size(118, 13);
+            this.textBoxSMP.TabIndex = 61;
             this.textBoxSMP.TabStop = false;
             this.textBoxSMP.Text = "SM%";
-            this.textBoxSMP.TabIndex = 61;
             // 
             // textBoxSMP_v
             // 
@@ -742,9 +742,9 @@ namespace SmartDataManager
             this.textBoxIMPEDAANCE.Name = "textBoxIMPEDAANCE";
             this.textBoxIMPEDAANCE.ReadOnly = true;
             this.textBoxIMPEDAANCE.Size = new System.Drawing.Size(118, 13);
+            this.textBoxIMPEDAANCE.TabIndex = 64;
             this.textBoxIMPEDAANCE.TabStop = false;
             this.textBoxIMPEDAANCE.Text = "IMPEDANCE";
-            this.textBoxIMPEDAANCE.TabIndex = 64;
             // 
             // textBoxIMPEDAANCE_v
             // 
@@ -769,9 +769,9 @@ namespace SmartDataManager
             this.textBoxAGEM.Name = "textBoxAGEM";
             this.textBoxAGEM.ReadOnly = true;
             this.textBoxAGEM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxAGEM.TabIndex = 67;
             this.textBoxAGEM.TabStop = false;
             this.textBoxAGEM.Text = "AGEM";
-            this.textBoxAGEM.TabIndex = 67;
             // 
             // textBoxAGEM_v
             // 
@@ -796,9 +796,9 @@ namespace SmartDataManager
             this.textBoxVFALEVEL.Name = "textBoxVFALEVEL";
             this.textBoxVFALEVEL.ReadOnly = true;
             this.textBoxVFALEVEL.Size = new System.Drawing.Size(118, 13);
+            this.textBoxVFALEVEL.TabIndex = 70;
             this.textBoxVFALEVEL.TabStop = false;
             this.textBoxVFALEVEL.Text = "VFALEVEL";
-            this.textBoxVFALEVEL.TabIndex = 70;
             // 
             // textBoxVFALEVEL_v
             // 
@@ -823,9 +823,9 @@ namespace SmartDataManager
             this.textBoxHEALTHSCORE.Name = "textBoxHEALTHSCORE";
             this.textBoxHEALTHSCORE.ReadOnly = true;
             this.textBoxHEALTHSCORE.Size = new System.Drawing.Size(118, 13);
+            this.textBoxHEALTHSCORE.TabIndex = 73;
             this.textBoxHEALTHSCORE.TabStop = false;
             this.textBoxHEALTHSCORE.Text = "HEALTH SCORE";
-            this.textBoxHEALTHSCORE.TabIndex = 73;
             // 
             // textBoxHEALTHSCORE_v
             // 
@@ -850,9 +850,9 @@ namespace SmartDataManager
             this.textBoxSM.Name = "textBoxSM";
             this.textBoxSM.ReadOnly = true;
             this.textBoxSM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxSM.TabIndex = 76;
             this.textBoxSM.TabStop = false;
             this.textBoxSM.Text = "SM";
-            this.textBoxSM.TabIndex = 76;
             // 
             // textBoxSM_v
             // 
@@ -877,9 +877,9 @@ namespace SmartDataManager
             this.textBoxECW.Name = "textBoxECW";
             this.textBoxECW.ReadOnly = true;
             this.textBoxECW.Size = new System.Drawing.Size(118, 13);
+            this.textBoxECW.TabIndex = 79;
             this.textBoxECW.TabStop = false;
             this.textBoxECW.Text = "ECW";
-            this.textBoxECW.TabIndex = 79;
             // 
             // textBoxECW_v
             // 
@@ -904,9 +904,9 @@ namespace SmartDataManager
             this.textBoxICW.Name = "textBoxICW";
             this.textBoxICW.ReadOnly = true;
             this.textBoxICW.Size = new System.Drawing.Size(118, 13);
+            this.textBoxICW.TabIndex = 82;
             this.textBoxICW.TabStop = false;
             this.textBoxICW.Text = "ICW";
-            this.textBoxICW.TabIndex = 82;
             // 
             // textBoxICW_v
             // 
@@ -931,9 +931,9 @@ namespace SmartDataManager
             this.textBoxPM.Name = "textBoxPM";
             this.textBoxPM.ReadOnly = true;
             this.textBoxPM.Size = new System.Drawing.Size(118, 13);
+            this.textBoxPM.TabIndex = 85;
             this.textBoxPM.TabStop = false;
             this.textBoxPM.Text = "PM";
-            this.textBoxPM.TabIndex = 85;
             // 
             // textBoxPM_v
             // 
@@ -956,8 +956,8 @@ namespace SmartDataManager
             this.chart1.Location = new System.Drawing.Point(12, 500);
             this.chart1.Name = "chart1";
             this.chart1.Size = new System.Drawing.Size(584, 208);
-            this.chart1.Text = "chart1";
             this.chart1.TabIndex = 88;
+            this.chart1.Text = "chart1";
             // 
             // textBox1
             // 
@@ -965,8 +965,8 @@ namespace SmartDataManager
             this.textBox1.Location = new System.Drawing.Point(612, 104);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(240, 20);
-            this.textBox1.Text = "Search ID/Name";
             this.textBox1.TabIndex = 89;
+            this.textBox1.Text = "Search ID/Name";
             this.textBox1.Enter += new System.EventHandler(this.textBox1_Enter);
             this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
             this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
@@ -976,9 +976,9 @@ namespace SmartDataManager
             this.button4.Location = new System.Drawing.Point(860, 102);
             this.button4.Name = "button4";
             this.button4.Size = new System.Drawing.Size(80, 24);
+            this.button4.TabIndex = 90;
             this.button4.Text = "Search";
             this.button4.UseVisualStyleBackColor = true;
-            this.button4.TabIndex = 90;
             this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
             // button13
@@ -987,9 +987,9 @@ namespace SmartDataManager
             this.button13.Location = new System.Drawing.Point(948, 102);
             this.button13.Name = "button13";
             this.button13.Size = new System.Drawing.Size(100, 24);
+            this.button13.TabIndex = 91;
             this.button13.Text = "Export CSV";
             this.button13.UseVisualStyleBackColor = true;
-            this.button13.TabIndex = 91;
             this.button13.Click += new System.EventHandler(this.button13_Click);
             // 
             // dataGridView1

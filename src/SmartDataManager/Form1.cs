@@ -10,7 +10,7 @@ namespace SmartDataManager
     public partial class Form1 : Form
     {
         /// <summary>
-        /// The steps of Scale_WiFi_Process, in the order a connection goes through them.
+        /// The states Scale_WiFi_Process switches on; Init to WaitScaleData lead to a connection.
         /// </summary>
         enum WiFiProcess
         {
