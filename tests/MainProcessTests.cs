@@ -93,6 +93,15 @@ namespace SmartDataManager.Tests
         }
 
         [Fact]
+        public void NoiseBeforeTheReportIsSkipped()
+        {
+            Run("MBF-6010", Reach.Lines("\u00ff~") + Reach.Lines(Reach.Sample("mbf6010-sample.txt")));
+
+            Assert.True(Reach.Until(() => Box("textBoxIMPEDAANCE_v") == "520"));
+            Assert.Equal("MBF-6010", Box("textBoxModel_v"));
+        }
+
+        [Fact]
         public void ReportEndsOnlyWithItsImpedanceLine()
         {
             string[] sample = Reach.Sample("mbf6010-sample.txt");

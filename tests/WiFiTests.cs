@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SmartDataManager.Tests
@@ -25,24 +28,88 @@ namespace SmartDataManager.Tests
         /// The scale is a listener of the test's own on port 5001 of the address that the
         /// ScaleAPIP setting names.
         /// </summary>
+        static TcpListener Listen()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse(WiFi.ScaleWiFi.ScaleAPIP), 5001);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            listener.Start();
+            return listener;
+        }
+
+        static void Send(TcpClient scale, string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            scale.GetStream().Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>
+        /// Scale_WiFi_Process as Form1 runs it, with the window's messages handled on a thread of
+        /// their own: the only scale found is picked and joined, its values are shown, and once
+        /// timer1 has counted past 100 the scale is asked for its status.
+        /// </summary>
+        [Fact]
+        public void WiFiLoopJoinsThePickedScaleAndShowsItsValues()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "DP4800_0A1B2C" });
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Reach.Stubs + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("DP48XX_FILE", file);
+            TcpListener listener = Listen();
+            Form1 form = null;
+            ApplicationContext context = new ApplicationContext();
+            Thread ui = new Thread(() =>
+            {
+                // Only the window's handle is made, for Invoke: the form is not shown, so Form1_Load
+                // starts none of its loops.
+                Form1 window = new Form1();
+                window.Handle.ToString();
+                form = window;
+                Application.Run(context);
+            }) { IsBackground = true };
+            ui.Start();
+            Assert.True(Reach.Until(() => form != null));
+            Thread loop = Reach.Start(form, "Scale_WiFi_Process");
+            try
+            {
+                Assert.True(Reach.Until(() => Reach.Text(form, "textBox13") == "choose Scale AP: DP48xx"));
+                form.Invoke((MethodInvoker)delegate { Reach.Control<ComboBox>(form, "comboBox3").SelectedIndex = 0; });
+                Assert.True(Reach.Until(listener.Pending, 10000));
+                using (TcpClient scale = listener.AcceptTcpClient())
+                {
+                    Send(scale, Current + "\r\n");
+                    Assert.True(Reach.Until(() => Reach.Text(form, "textBoxBMI_v") == "23.0"));
+                    Assert.Equal(new[] { "172.5", "cm", "68.40", "kg" }, new[] { "textBoxHeight_v", "textBoxHeight_u", "textBoxPresetTare_v", "textBoxPresetTare_u" }.Select(b => Reach.Text(form, b)).ToArray());
+                    Assert.True(Reach.Until(() => scale.Available > 0, 20000));
+                    Assert.Equal("CT+CMD=STATUS", new StreamReader(scale.GetStream(), Encoding.ASCII).ReadLine());
+                }
+            }
+            finally
+            {
+                loop.Abort();
+                loop.Join();
+                WiFi.Disconnect();
+                listener.Stop();
+                form.Invoke((MethodInvoker)delegate { form.Dispose(); context.ExitThread(); });
+                Environment.SetEnvironmentVariable("PATH", path);
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void WaitScaleDataReadsCurrentAndStatusAndSkipsErrors()
         {
-            TcpListener listener = new TcpListener(IPAddress.Parse(WiFi.ScaleWiFi.ScaleAPIP), 5001);
-            listener.Start();
+            TcpListener listener = Listen();
             try
             {
                 UserInfo.UserInfoInit();
+                WiFi.Getcurrent = WiFi.Getstatus = false;
                 WiFi.WaitScaleData();
                 using (TcpClient scale = listener.AcceptTcpClient())
                 {
                     NetworkStream stream = scale.GetStream();
                     stream.ReadTimeout = 5000;
-                    Action<string> send = line =>
-                    {
-                        byte[] bytes = Encoding.ASCII.GetBytes(line + "\r\n");
-                        stream.Write(bytes, 0, bytes.Length);
-                    };
+                    Action<string> send = line => Send(scale, line + "\r\n");
 
                     send(Current);
                     Assert.True(Reach.Until(() => WiFi.Getcurrent));
@@ -51,7 +118,7 @@ namespace SmartDataManager.Tests
 
                     WiFi.Getcurrent = false;
                     send(Failed);
-                    System.Threading.Thread.Sleep(300);
+                    Thread.Sleep(300);
                     Assert.False(WiFi.Getcurrent);
                     Assert.Equal(new[] { "DP4800", "68.40 kg" }, new[] { UserInfo.ModelName, UserInfo.NetWeight });
 
@@ -61,6 +128,56 @@ namespace SmartDataManager.Tests
                     send(Status);
                     Assert.True(Reach.Until(() => WiFi.Getstatus));
                     Assert.Equal("adc:OK Battery:85% I2c:OK Loadcell:OK Openzero:OK StoredData:12 Weight:OK", UserInfo.Status);
+
+                    // A read that ends part way through the next message keeps that part.
+                    WiFi.Getstatus = false;
+                    Send(scale, Current + "\r\n" + Status.Substring(0, 40));
+                    Thread.Sleep(300);
+                    send(Status.Substring(40));
+                    Assert.True(Reach.Until(() => WiFi.Getstatus));
+                }
+            }
+            finally
+            {
+                WiFi.Disconnect();
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Each WaitScaleData makes a new connection: after Disconnect, and after the scale has
+        /// dropped the link and the status request written to it has failed.
+        /// </summary>
+        [Fact]
+        public void WaitScaleDataConnectsAgainAfterDisconnectAndADroppedLink()
+        {
+            TcpListener listener = Listen();
+            // WaitScaleData shows a message box where it cannot connect, so it runs on a thread of
+            // its own.
+            Func<TcpClient> connect = () =>
+            {
+                new Thread(WiFi.WaitScaleData) { IsBackground = true }.Start();
+                Assert.True(Reach.Until(listener.Pending));
+                return listener.AcceptTcpClient();
+            };
+            try
+            {
+                WiFi.Getcurrent = false;
+                using (connect())
+                    WiFi.Disconnect();
+                using (TcpClient scale = connect())
+                {
+                    scale.LingerState = new LingerOption(true, 0);
+                    scale.Close();
+                    Thread.Sleep(100);
+                    WiFi.ScaleWiFi.CheckStatus = true;
+                    Assert.True(Reach.Until(() => !WiFi.ScaleWiFi.CheckStatus));
+                    Thread.Sleep(300);
+                }
+                using (TcpClient scale = connect())
+                {
+                    Send(scale, Current + "\r\n");
+                    Assert.True(Reach.Until(() => WiFi.Getcurrent));
                 }
             }
             finally

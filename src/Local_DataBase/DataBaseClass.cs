@@ -36,6 +36,8 @@ namespace Local_DataBase
             AddParameter(sqlite_cmd, "@PassWord", PassWord);
             AddParameter(sqlite_cmd, "@Authority", Authority);
             sqlite_cmd.ExecuteNonQuery();
+            sqlite_cmd.Dispose();
+            sqlite_conn.Dispose();
         }
         public string CheckUserPass(string SQLversion, string Account, string PassWord)
         {
@@ -51,6 +53,9 @@ namespace Local_DataBase
             {
                 Authority = sqlite["Authority"].ToString() + "," + sqlite["UserName"].ToString(); //歸類到哪一個權限
             }
+            sqlite.Close();
+            sqlite_cmd.Dispose();
+            sqlite_conn.Dispose();
             return Authority;
         }
         public string CheckUserAccount(string SQLversion, string Account)
@@ -92,6 +97,9 @@ namespace Local_DataBase
             sqlite_cmd.CommandText = "SELECT * FROM User_Register";
             SQLiteDataReader sqlite = sqlite_cmd.ExecuteReader();
             table.Load(sqlite);
+            sqlite.Close();
+            sqlite_cmd.Dispose();
+            sqlite_conn.Dispose();
             return table;
         }
         public void InsertMeasurer(string SQLversion, string[] Name, string[] Value)
@@ -173,6 +181,8 @@ namespace Local_DataBase
             }
             sqlite_cmd.CommandText = "INSERT INTO `Measurer_Register`( `DateTimes`,`BodyType`,`UserID`,`UserName`,`ModelName`,`ModelSN`,`UnitWeight`,`TareWeight`,`NetWeight`,`UserHeight`,`UnitHeight`,`BMI`,`BMI_Unit`,`Gender`,`Age`,`BF`,`BF_Unit`,`FFM`,`FFM_Unit`,`FM`,`FM_Unit`,`BM`,`BM_Unit`,`MM`,`MM_Unit`,`BMR`,`BMR_Unit`,`TBW`,`TBW_Unit`,`TBW%`,`TBW%_Unit`,`SM%`,`SM%_Unit`,`IMPEDANCE`,`IMPEDANCE_Unit`,`AGEM`,`AGEM_Unit`,`VFALEVEL`,`VFALEVEL_Unit`,`HEALTHSCORE`,`HEALTHSCORE_Unit`,`SM`,`SM_Unit`,`ECW`,`ECW_Unit`,`ICW`,`ICW_Unit`,`PM`,`PM_Unit`,`Birthday`) VALUES(" + string.Join(",", marks) + ")";
             sqlite_cmd.ExecuteNonQuery();
+            sqlite_cmd.Dispose();
+            sqlite_conn.Dispose();
         }
         public DataTable GetDataTable_Measurer_Register(string SQLversion)
         {
@@ -325,7 +335,7 @@ namespace Local_DataBase
             Stopwatch stopwatch = new Stopwatch();
             // Begin timing.
             stopwatch.Start();
-            string sql = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp` `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
+            string sql = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp`, `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
             string sql2 = "Data source=" + SQLversion;
             using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, sql2))
             {
@@ -352,7 +362,7 @@ namespace Local_DataBase
                 {
                     using (var transaction = conn.BeginTransaction())
                     {
-                        fmd.CommandText = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp` `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
+                        fmd.CommandText = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp`, `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
                         AddParameter(fmd, "@Order_No", Order_No);
                         using (var rdr = fmd.ExecuteReader())
                         {
@@ -388,7 +398,7 @@ namespace Local_DataBase
                 using (var transaction = sqlite_conn.BeginTransaction())
                 {
                     sqlite_cmd = sqlite_conn.CreateCommand();
-                    sqlite_cmd.CommandText = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp` `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
+                    sqlite_cmd.CommandText = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp`, `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
                     AddParameter(sqlite_cmd, "@Order_No", Order_No);
                     SQLiteDataReader sqlite = sqlite_cmd.ExecuteReader();
                     while (sqlite.Read())
@@ -418,6 +428,9 @@ namespace Local_DataBase
             {
                 No = sqlite["IFNULL(MAX(Serial_No),'0')"].ToString();
             }
+            sqlite.Close();
+            sqlite_cmd.Dispose();
+            sqlite_conn.Dispose();
             return No;
         }
         public string CHeckWIFIMAC(string SQLversion, string WiFiMac)

@@ -136,9 +136,9 @@ namespace SmartDataManager
                     case WiFiProcess.Init:
                         {
                             SetTextBoxText(textBox13, "Init ");
-                            textBoxPresetTare_v.Text = "";
-                            textBoxHeight_v.Text = "";
-                            textBoxBMI_v.Text = "";
+                            SetTextBoxText(textBoxPresetTare_v, "");
+                            SetTextBoxText(textBoxHeight_v, "");
+                            SetTextBoxText(textBoxBMI_v, "");
                             UserInfo.ModelName = "";
                             UserInfo.ModelSN = "";
                             UserInfo.UserID = "";
@@ -157,16 +157,19 @@ namespace SmartDataManager
                             SetTextBoxText(textBox13, "Scan Scale: DP48xx");
                             if (WiFi.ScanScale())
                             {
-                                comboBox3.Items.Clear();
-                                for (int i = 0; i < WiFi.ScaleWiFi.ScaleName.Length; i++)
-                                    comboBox3.Items.Add(WiFi.ScaleWiFi.ScaleName[i]);
+                                // The list is filled on the UI thread, where its events belong.
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    comboBox3.Items.Clear();
+                                    for (int i = 0; i < WiFi.ScaleWiFi.ScaleName.Length; i++)
+                                        comboBox3.Items.Add(WiFi.ScaleWiFi.ScaleName[i]);
 
-                                // Setting the index fires comboBox3_SelectedIndexChanged, which
-                                // may set Choose. Choose and ChooseAPname are reset after it so
-                                // this automatic selection never counts as the user's pick. This
-                                // assumes a successful scan leaves at least one name, since index
-                                // 0 on an empty list throws.
-                                comboBox3.SelectedIndex = 0;
+                                    // No scale is selected for the user, so picking any of them,
+                                    // the first or an only one too, fires
+                                    // comboBox3_SelectedIndexChanged. Choose and ChooseAPname are
+                                    // reset so an earlier pick never counts.
+                                    comboBox3.SelectedIndex = -1;
+                                });
                                 Choose = false;
                                 ChooseAPname = "";
                                 wiFiProcess = WiFiProcess.SetAP;
@@ -464,6 +467,7 @@ namespace SmartDataManager
             // HasMorePages is left false, so everything goes on a single page. Text that runs past
             // the bottom of the page is not printed.
             e.Graphics.DrawString(my_strings, my_font, System.Drawing.Brushes.Black, 10, 10); //10,10是開始列印的位置
+            my_font.Dispose();
         }
 
         //添加新用戶
@@ -554,6 +558,7 @@ namespace SmartDataManager
                     SetDataGridView();
                 }
             }
+            addNewUser.Dispose();
         }
         private void panel1_MouseDown(object sender, MouseEventArgs e)
         {

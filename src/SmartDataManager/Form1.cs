@@ -186,11 +186,12 @@ namespace SmartDataManager
                         {                            
                             // Empty entries are removed, so blank lines do not count toward the
                             // line threshold. "\r\n" is listed first, so it is counted as a single
-                            // break.
-                            string[] lines = ScaleSerial.Data.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                            // break. Anything before the first "MODEL", such as noise or the end of
+                            // an earlier report, is skipped.
+                            string data = ScaleSerial.Data;
+                            string[] lines = data.Substring(Math.Max(0, data.IndexOf("MODEL"))).Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                             // The first line must contain "MODEL". This test is case-sensitive,
-                            // unlike the tests below. A buffer that starts part way through a
-                            // report is not parsed.
+                            // unlike the tests below. A buffer with no "MODEL" yet is not parsed.
                             if (lines.Length > 0 && !(lines[0].IndexOf("MODEL") == -1))
                             {                                
                                 // A report is parsed only once it holds at least

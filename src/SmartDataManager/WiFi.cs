@@ -18,7 +18,7 @@ namespace SmartDataManager
     public class WiFi
     {
         /// <summary>
-        /// Created once and shared by sending, receiving and Disconnect.
+        /// Replaced by each new connection; shared by sending, receiving and Disconnect.
         /// </summary>
         private static TcpClient client = new TcpClient();
         /// <summary>
@@ -157,9 +157,9 @@ namespace SmartDataManager
             // Throws FormatException if the text is not an IP address.
             System.Net.IPAddress iPAddress = System.Net.IPAddress.Parse(IPv4Address);
             Ping myScan = new Ping();
-            // Waits at most 1 ms for the reply; any status other than Success counts as
-            // unreachable.
-            PingReply reply = myScan.Send(iPAddress, 1);
+            // Waits up to the default timeout for the reply; any status other than Success counts
+            // as unreachable.
+            PingReply reply = myScan.Send(iPAddress);
             myScan.Dispose();
             if (reply.Status != IPStatus.Success) return false;
             else return true;
@@ -206,8 +206,9 @@ namespace SmartDataManager
                         MessageBox.Show("Error Connect");
                     }
                 }
-                catch
+                catch (Exception e)
                 {
+                    MessageBox.Show(e.ToString());
                 }
             }
             catch (ArgumentNullException e)
@@ -234,102 +235,117 @@ namespace SmartDataManager
         {
             try
             {
+                // A closed client cannot connect again, so each connection gets a new one.
+                client = new TcpClient();
                 client.Client.Connect(server, port);
                 stream = client.GetStream();
+                // The reader keeps its own client and stream, so a later connection is never
+                // read or closed by it.
+                TcpClient threadClient = client;
+                NetworkStream threadStream = stream;
                 Thread thread = new Thread(() =>
                 {
                     string DataBuffer = "";
                     // Connected reflects the last socket operation, so the loop ends after Close
-                    // or a failed read or write, and then closes the stream and client.
-                    while (client.Connected)
+                    // or a failed read or write, and then closes the stream and client. A read or
+                    // write on a client closed meanwhile, or on a dropped link, throws and also
+                    // ends the loop.
+                    try
                     {
-                        if (client.Available > 0)
+                        while (threadClient.Connected)
                         {
-                            Byte[] Readdata = new Byte[client.Available];
-                            stream.Read(Readdata, 0, Readdata.Length);
-                            // ASCII decoding turns any byte above 127 into '?'.
-                            DataBuffer += System.Text.Encoding.ASCII.GetString(Readdata);
-                            if (DataBuffer.IndexOf("\r\n") != -1)
+                            if (threadClient.Available > 0)
                             {
-                                // Each CRLF-separated piece is parsed on its own. "A\r\nB" gives
-                                // "A" and "B"; a trailing CRLF gives a final empty piece, which is
-                                // skipped.
-                                string[] datas = Regex.Split(DataBuffer, "\r\n", RegexOptions.IgnoreCase);
-                                foreach (var onedata in datas)
+                                Byte[] Readdata = new Byte[threadClient.Available];
+                                threadStream.Read(Readdata, 0, Readdata.Length);
+                                // ASCII decoding turns any byte above 127 into '?'.
+                                DataBuffer += System.Text.Encoding.ASCII.GetString(Readdata);
+                                if (DataBuffer.IndexOf("\r\n") != -1)
                                 {
-                                    try
+                                    // Each CRLF-separated piece is parsed on its own. "A\r\nB" gives
+                                    // "A" and "B"; a trailing CRLF gives a final empty piece, which is
+                                    // skipped.
+                                    string[] datas = Regex.Split(DataBuffer, "\r\n", RegexOptions.IgnoreCase);
+                                    foreach (var onedata in datas)
                                     {
-                                        if (onedata != "")
+                                        try
                                         {
-                                            root = JsonConvert.DeserializeObject<RootObject>(onedata.Replace("\r\n", ""));
-                                            // Lines with a nonzero error are ignored. A missing
-                                            // "error" field deserializes as 0 and is treated as
-                                            // success.
-                                            if (root.Error == 0)
+                                            if (onedata != "")
                                             {
-                                                switch (root.title)
+                                                root = JsonConvert.DeserializeObject<RootObject>(onedata.Replace("\r\n", ""));
+                                                // Lines with a nonzero error are ignored. A missing
+                                                // "error" field deserializes as 0 and is treated as
+                                                // success.
+                                                if (root.Error == 0)
                                                 {
-                                                    case "measure":
-                                                        Getmeasure = true;
-                                                        break;
-                                                    case "current":
-                                                        UserInfo.ModelName = root.Model;
-                                                        UserInfo.ModelSN = root.Sn;
-                                                        // Only the first packet entry is used. A null or
-                                                        // empty packet list throws, and the catch below
-                                                        // skips that line.
-                                                        UserInfo.UserID = root.Packet[0].Id;
-                                                        UserInfo.Index = root.Packet[0].Index;
-                                                        UserInfo.DateTime = root.Packet[0].Time;
-                                                        UserInfo.Height = root.Packet[0].Height;
-                                                        UserInfo.TareWeight = root.Packet[0].TareWeight;
-                                                        UserInfo.NetWeight = root.Packet[0].NetWeight;
-                                                        UserInfo.BMI = root.Packet[0].Bmi;
-                                                        Getcurrent = true;
-                                                        break;
-                                                    case "time":
-                                                        Gettime = true;
-                                                        break;
-                                                    case "status":
-                                                        // Flattens the status into one line. Missing fields
-                                                        // print as empty because null concatenates as an
-                                                        // empty string.
-                                                        UserInfo.Status = "adc:" + root.Status.Adc + " Battery:" + root.Status.Battery + " I2c:" + root.Status.I2c + " Loadcell:" + root.Status.Loadcell + " Openzero:" + root.Status.Openzero + " StoredData:" + root.Status.StoredData + " Weight:" + root.Status.Weight;
-                                                        Getstatus = true;
-                                                        break;
-                                                    default:
-                                                        break;
+                                                    switch (root.title)
+                                                    {
+                                                        case "measure":
+                                                            Getmeasure = true;
+                                                            break;
+                                                        case "current":
+                                                            UserInfo.ModelName = root.Model;
+                                                            UserInfo.ModelSN = root.Sn;
+                                                            // Only the first packet entry is used. A null or
+                                                            // empty packet list throws, and the catch below
+                                                            // skips that line.
+                                                            UserInfo.UserID = root.Packet[0].Id;
+                                                            UserInfo.Index = root.Packet[0].Index;
+                                                            UserInfo.DateTime = root.Packet[0].Time;
+                                                            UserInfo.Height = root.Packet[0].Height;
+                                                            UserInfo.TareWeight = root.Packet[0].TareWeight;
+                                                            UserInfo.NetWeight = root.Packet[0].NetWeight;
+                                                            UserInfo.BMI = root.Packet[0].Bmi;
+                                                            Getcurrent = true;
+                                                            break;
+                                                        case "time":
+                                                            Gettime = true;
+                                                            break;
+                                                        case "status":
+                                                            // Flattens the status into one line. Missing fields
+                                                            // print as empty because null concatenates as an
+                                                            // empty string.
+                                                            UserInfo.Status = "adc:" + root.Status.Adc + " Battery:" + root.Status.Battery + " I2c:" + root.Status.I2c + " Loadcell:" + root.Status.Loadcell + " Openzero:" + root.Status.Openzero + " StoredData:" + root.Status.StoredData + " Weight:" + root.Status.Weight;
+                                                            Getstatus = true;
+                                                            break;
+                                                        default:
+                                                            break;
+                                                    }
+                                                    // Keeps only the text after the last CRLF, the
+                                                    // start of the next message. A buffer with no
+                                                    // error-0 line is kept and split again after the
+                                                    // next read.
+                                                    DataBuffer = datas[datas.Length - 1];
                                                 }
-                                                // Clears the whole buffer, including any text after
-                                                // the last CRLF. A buffer with no error-0 line is
-                                                // kept and split again after the next read.
-                                                DataBuffer = "";
                                             }
                                         }
-                                    }
-                                    catch (Exception)
-                                    {
+                                        catch (Exception)
+                                        {
 
+                                        }
                                     }
                                 }
                             }
-                        }
-                        else
-                        {
-                            // The status request is sent only on a pass with no pending bytes. The
-                            // flag is cleared before writing, so each set produces one request.
-                            if (WiFi.ScaleWiFi.CheckStatus)
+                            else
                             {
-                                WiFi.ScaleWiFi.CheckStatus = false;
-                                Byte[] CMD = System.Text.Encoding.ASCII.GetBytes("CT+CMD=STATUS\r\n");
-                                stream.Write(CMD, 0, CMD.Length);
+                                // The status request is sent only on a pass with no pending bytes. The
+                                // flag is cleared before writing, so each set produces one request.
+                                if (WiFi.ScaleWiFi.CheckStatus)
+                                {
+                                    WiFi.ScaleWiFi.CheckStatus = false;
+                                    Byte[] CMD = System.Text.Encoding.ASCII.GetBytes("CT+CMD=STATUS\r\n");
+                                    threadStream.Write(CMD, 0, CMD.Length);
+                                }
                             }
+                            // Caps polling at roughly 50 passes per second.
+                            Thread.Sleep(20);
                         }
-                        // Caps polling at roughly 50 passes per second.
-                        Thread.Sleep(20);
                     }
-                    stream.Close();
-                    client.Close();
+                    catch (Exception)
+                    {
+                    }
+                    threadStream.Close();
+                    threadClient.Close();
                 });
                 thread.Start();
             }
