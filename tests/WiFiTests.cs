@@ -107,8 +107,6 @@ namespace SmartDataManager.Tests
                 WiFi.WaitScaleData();
                 using (TcpClient scale = listener.AcceptTcpClient())
                 {
-                    NetworkStream stream = scale.GetStream();
-                    stream.ReadTimeout = 5000;
                     Action<string> send = line => Send(scale, line + "\r\n");
 
                     send(Current);
@@ -123,8 +121,8 @@ namespace SmartDataManager.Tests
                     Assert.Equal(new[] { "DP4800", "68.40 kg" }, new[] { UserInfo.ModelName, UserInfo.NetWeight });
 
                     WiFi.ScaleWiFi.CheckStatus = true;
-                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-                    Assert.Equal("CT+CMD=STATUS", reader.ReadLine());
+                    Assert.True(Reach.Until(() => scale.Available > 0));
+                    Assert.Equal("CT+CMD=STATUS", new StreamReader(scale.GetStream(), Encoding.ASCII).ReadLine());
                     send(Status);
                     Assert.True(Reach.Until(() => WiFi.Getstatus));
                     Assert.Equal("adc:OK Battery:85% I2c:OK Loadcell:OK Openzero:OK StoredData:12 Weight:OK", UserInfo.Status);
