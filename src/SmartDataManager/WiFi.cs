@@ -32,7 +32,7 @@ namespace SmartDataManager
         /// </summary>
         public static bool ScanScale()
         {
-            bool NoResault = false;
+            bool Found = false;
             string strOutPut = NetshWlanScan();//scan AP
             string[] data = strOutPut.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var x in data)
@@ -44,8 +44,8 @@ namespace SmartDataManager
                 {
                     // Keeps the text after the first colon as it stands, surrounding spaces
                     // included; a name containing its own colon is cut at that colon.
-                    string[] nn = x.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
-                    Wlan_Interface = nn[1];
+                    string[] parts = x.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                    Wlan_Interface = parts[1];
                     break;
                 }
             }
@@ -55,16 +55,16 @@ namespace SmartDataManager
             {
                 if (x.IndexOf("DP4800_") != -1)//scale AP
                 {
-                    // Splits on " : " with the spaces, so the network name is bytes[1]. For
+                    // Splits on " : " with the spaces, so the network name is parts[1]. For
                     // example, "SSID 1 : DP4800_AB" gives "DP4800_AB".
-                    string[] bytes = Regex.Split(x, " : ", RegexOptions.IgnoreCase);
+                    string[] parts = Regex.Split(x, " : ", RegexOptions.IgnoreCase);
                     // Grows the array by one element for each match found.
                     Array.Resize(ref WiFi.ScaleWiFi.ScaleName, WiFi.ScaleWiFi.ScaleName.Length + 1);
-                    WiFi.ScaleWiFi.ScaleName[WiFi.ScaleWiFi.ScaleName.Length - 1] = bytes[1];
-                    NoResault = true;
+                    WiFi.ScaleWiFi.ScaleName[WiFi.ScaleWiFi.ScaleName.Length - 1] = parts[1];
+                    Found = true;
                 }
             }
-            if (NoResault)
+            if (Found)
             {
                 return true;
             }
@@ -156,11 +156,11 @@ namespace SmartDataManager
         {
             // Throws FormatException if the text is not an IP address.
             System.Net.IPAddress iPAddress = System.Net.IPAddress.Parse(IPv4Address);
-            Ping myScan = new Ping();
+            Ping ping = new Ping();
             // Waits up to the default timeout for the reply; any status other than Success counts
             // as unreachable.
-            PingReply reply = myScan.Send(iPAddress);
-            myScan.Dispose();
+            PingReply reply = ping.Send(iPAddress);
+            ping.Dispose();
             if (reply.Status != IPStatus.Success) return false;
             else return true;
         }
@@ -180,13 +180,13 @@ namespace SmartDataManager
         /// </summary>
         public static void SettingScale()
         {
-            Connect3(ScaleWiFi.ScaleAPIP, "CT+CMD=STATUS\r\n", "String");
+            SendCommand(ScaleWiFi.ScaleAPIP, "CT+CMD=STATUS\r\n", "String");
         }
         /// <summary>
         /// Writes the message as ASCII on the open stream. If the client is not connected, it shows
         /// a message box instead.
         /// </summary>
-        private static bool Connect3(String server, string message, string Type)
+        private static bool SendCommand(String server, string message, string Type)
         {
             try
             {
@@ -225,13 +225,13 @@ namespace SmartDataManager
         }
         public static void WaitScaleData()
         {
-            Connect8(ScaleWiFi.ScaleAPIP, 5001);
+            ConnectAndRead(ScaleWiFi.ScaleAPIP, 5001);
         }
         /// <summary>
         /// Connects on the calling thread, which blocks until the connect finishes, then starts a
         /// loop that polls every 20 ms while the client reports connected.
         /// </summary>
-        private static void Connect8(string server, int port)
+        private static void ConnectAndRead(string server, int port)
         {
             try
             {
