@@ -103,7 +103,7 @@ namespace SmartDataManager
                             // happens only after silence. 100 idle passes with a 10 ms sleep each
                             // is about one second without data before the buffer is cleared and a
                             // new request goes out.
-                            if ((i++ % (100)) == 0)
+                            if ((i++ % 100) == 0)
                             {
                                 i = 1;
                                 ScaleSerial.Data = "";
@@ -286,7 +286,7 @@ namespace SmartDataManager
                                 // count is raised by timer1_Tick, so this threshold is 100 timer
                                 // ticks with no message, not 100 passes of this loop. When it is
                                 // reached, a status check is requested.
-                                if (count > (100))
+                                if (count > 100)
                                 {
                                     count = 1;
 
@@ -333,9 +333,9 @@ namespace SmartDataManager
         /// <summary>
         /// The argument is passed to Task.Delay, which counts milliseconds.
         /// </summary>
-        static async Task Delay(int iSecond)
+        static async Task Delay(int iMilliseconds)
         {
-            await Task.Delay(iSecond);
+            await Task.Delay(iMilliseconds);
         }
         //偵測當前串列埠裝置
         private void comboBox2_Click(object sender, EventArgs e)

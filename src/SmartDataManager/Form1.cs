@@ -169,9 +169,9 @@ namespace SmartDataManager
             float fResult = 0f;
             int Unit = 0;
             bool b = false;
-            // bUpdate2, bChg and BodyCompositionIndex live outside the loop, so they carry over
+            // bReportDone, bChg and BodyCompositionIndex live outside the loop, so they carry over
             // between passes while a report builds up in the buffer.
-            bool bUpdate2 = false;
+            bool bReportDone = false;
             bool bChg = false;
             int BodyCompositionIndex = 22;
             while (true)
@@ -536,7 +536,7 @@ namespace SmartDataManager
                                                     // buffer be cleared and the form refreshed. Until
                                                     // such a line is parsed the buffer keeps growing,
                                                     // and it is parsed again in full on every pass.
-                                                    bUpdate2 = true;
+                                                    bReportDone = true;
                                                 }
                                             }
                                             else if (line.IndexOf("AGEM", StringComparison.CurrentCultureIgnoreCase) != -1 || line.IndexOf("wiek mat.", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -663,12 +663,12 @@ namespace SmartDataManager
                                     }
 
                                     // is bioelectrical impedance data analysis parameters completed?
-                                    if (bUpdate2)
+                                    if (bReportDone)
                                     {
                                         // Clearing the buffer stops the same report from being
                                         // parsed again on the next pass.
                                         ScaleSerial.Data = "";
-                                        bUpdate2 = false;
+                                        bReportDone = false;
                                         // These buttons are enabled only after a report that
                                         // included its impedance line has been shown.
                                         button11.Enabled = true;
@@ -974,8 +974,8 @@ namespace SmartDataManager
                                                                         // value.
                                                                         if (iPos > 0)
                                                                         {
-                                                                            string line2 = line.Substring(0, iPos);
-                                                                            if (!int.TryParse(line2, out iScaleHeightFt))
+                                                                            string feet = line.Substring(0, iPos);
+                                                                            if (!int.TryParse(feet, out iScaleHeightFt))
                                                                             {
                                                                                 iScaleHeightFt = 0;
                                                                             }
