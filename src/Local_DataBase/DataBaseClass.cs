@@ -16,18 +16,18 @@ namespace Local_DataBase
         {
             command.Parameters.AddWithValue(name, value ?? "");
         }
-        public void CreatePDB(string SQLversion)
+        public void CreatePDB(string DataBasePath)
         {
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "CREATE TABLE [Measurer_Register] ([No] integer NOT NULL PRIMARY KEY,[DateTimes] varchar(30) NOT NULL,[BodyType] varchar(30) NOT NULL,[UserID] varchar(30) NOT NULL,[UserName] varchar(30) NOT NULL,[ModelName] varchar(30) NOT NULL,[ModelSN] varchar(30) NOT NULL,[UnitWeight] varchar(30) NOT NULL,[TareWeight] varchar(30) NOT NULL,[NetWeight] varchar(30) NOT NULL,[UserHeight] varchar(30) NOT NULL,[UnitHeight] varchar(30) NOT NULL,[BMI] varchar(30) NOT NULL,[BMI_Unit] varchar(30) NOT NULL,[Gender] varchar(30) NOT NULL,[Birthday] varchar(30) NOT NULL,[Age] varchar(30) NOT NULL,[BF] varchar(30) NOT NULL,[BF_Unit] varchar(30) NOT NULL,[FFM] varchar(30) NOT NULL,[FFM_Unit] varchar(30) NOT NULL,[FM] varchar(30) NOT NULL,[FM_Unit] varchar(30) NOT NULL,[BM] varchar(30) NOT NULL,[BM_Unit] varchar(30) NOT NULL,[MM] varchar(30) NOT NULL,[MM_Unit] varchar(30) NOT NULL,[BMR] varchar(30) NOT NULL,[BMR_Unit] varchar(30) NOT NULL,[TBW] varchar(30) NOT NULL,[TBW_Unit] varchar(30) NOT NULL,[TBW%] varchar(30) NOT NULL,[TBW%_Unit] varchar(30) NOT NULL,[SM%] varchar(30) NOT NULL,[SM%_Unit] varchar(30) NOT NULL,[IMPEDANCE] varchar(30) NOT NULL,[IMPEDANCE_Unit] varchar(30) NOT NULL,[AGEM] varchar(30) NOT NULL,[AGEM_Unit] varchar(30) NOT NULL,[VFALEVEL] varchar(30) NOT NULL,[VFALEVEL_Unit] varchar(30) NOT NULL,[HEALTHSCORE] varchar(30) NOT NULL,[HEALTHSCORE_Unit] varchar(30) NOT NULL,[SM] varchar(30) NOT NULL,[SM_Unit] varchar(30) NOT NULL,[ECW] varchar(30) NOT NULL,[ECW_Unit] varchar(30) NOT NULL,[ICW] varchar(30) NOT NULL,[ICW_Unit] varchar(30) NOT NULL,[PM] varchar(30) NOT NULL,[PM_Unit] varchar(30) NOT NULL,[Create_Timestamp] timestamp NOT NULL DEFAULT(datetime('now','localtime')),[Update_Timestamp] timestamp NULL)";
             sqlite_cmd.ExecuteNonQuery();
             sqlite_conn.Close();
         }
-        public void InsertUserInfo(string SQLversion, string UserName, string Account, string PassWord, string Authority)
+        public void InsertUserInfo(string DataBasePath, string UserName, string Account, string PassWord, string Authority)
         {
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "INSERT INTO `User_Register`( `UserName`,`Account`,`PassWord`,`Authority`) VALUES(@UserName,@Account,@PassWord,@Authority)";
@@ -39,10 +39,10 @@ namespace Local_DataBase
             sqlite_cmd.Dispose();
             sqlite_conn.Dispose();
         }
-        public string CheckUserPass(string SQLversion, string Account, string PassWord)
+        public string CheckUserPass(string DataBasePath, string Account, string PassWord)
         {
             string Authority = null;
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT * FROM User_Register WHERE Account=@Account AND PassWord=@PassWord";
@@ -58,10 +58,10 @@ namespace Local_DataBase
             sqlite_conn.Dispose();
             return Authority;
         }
-        public string CheckUserAccount(string SQLversion, string Account)
+        public string CheckUserAccount(string DataBasePath, string Account)
         {
             string AccountCheck = null;
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT * FROM User_Register WHERE Account=@Account";
@@ -73,10 +73,10 @@ namespace Local_DataBase
             }
             return AccountCheck;
         }
-        public List<string> GetUserInfo(string SQLversion)
+        public List<string> GetUserInfo(string DataBasePath)
         {
             List<string> UserName = new List<string>();
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT * FROM User_Register";
@@ -87,11 +87,11 @@ namespace Local_DataBase
             }
             return UserName;
         }
-        public DataTable GetDataTable_User_Register(string SQLversion)
+        public DataTable GetDataTable_User_Register(string DataBasePath)
         {
             DataTable table = new DataTable();
 
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT * FROM User_Register";
@@ -102,60 +102,60 @@ namespace Local_DataBase
             sqlite_conn.Dispose();
             return table;
         }
-        public void InsertMeasurer(string SQLversion, string[] Name, string[] Value)
+        public void InsertMeasurer(string DataBasePath, string[] Name, string[] Value)
         {
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
-            string temp = "";
-            string temp1 = "";
+            string columns = "";
+            string marks = "";
             for (int i = 0; i < Name.Length; i++)
             {
                 if (i == Name.Length - 1)
                 {
-                    temp = temp + "`" + Name[i] + "`";
-                    temp1 = temp1 + "@p" + i;
+                    columns = columns + "`" + Name[i] + "`";
+                    marks = marks + "@p" + i;
                 }
                 else
                 {
-                    temp = temp + "`" + Name[i] + "`" + ",";
-                    temp1 = temp1 + "@p" + i + ",";
+                    columns = columns + "`" + Name[i] + "`" + ",";
+                    marks = marks + "@p" + i + ",";
                 }
                 AddParameter(sqlite_cmd, "@p" + i, Value[i]);
 
             }
-            sqlite_cmd.CommandText = "INSERT INTO `Test_Record`( " + temp + ") VALUES(" + temp1 + ")";
+            sqlite_cmd.CommandText = "INSERT INTO `Test_Record`( " + columns + ") VALUES(" + marks + ")";
             sqlite_cmd.ExecuteNonQuery();
         }
-        public void InsertMAMeasurer(string SQLversion, string[] Name, string[] Value)
+        public void InsertMAMeasurer(string DataBasePath, string[] Name, string[] Value)
         {
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
-            string temp = "";
-            string temp1 = "";
+            string columns = "";
+            string marks = "";
             for (int i = 0; i < Name.Length; i++)
             {
                 if (i == Name.Length - 1)
                 {
-                    temp = temp + "`" + Name[i] + "`";
-                    temp1 = temp1 + "@p" + i;
+                    columns = columns + "`" + Name[i] + "`";
+                    marks = marks + "@p" + i;
                 }
                 else
                 {
-                    temp = temp + "`" + Name[i] + "`" + ",";
-                    temp1 = temp1 + "@p" + i + ",";
+                    columns = columns + "`" + Name[i] + "`" + ",";
+                    marks = marks + "@p" + i + ",";
                 }
                 AddParameter(sqlite_cmd, "@p" + i, Value[i]);
 
             }
-            sqlite_cmd.CommandText = "INSERT INTO `MA_Record`( " + temp + ") VALUES(" + temp1 + ")";
+            sqlite_cmd.CommandText = "INSERT INTO `MA_Record`( " + columns + ") VALUES(" + marks + ")";
             sqlite_cmd.ExecuteNonQuery();
         }
-        public string CheckMeasureIndex(string SQLversion)
+        public string CheckMeasureIndex(string DataBasePath)
         {
             string MeasureIndex = null;
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT MAX(DATA_INDEX_VS_TIMESTAMP) FROM Test_Record";
@@ -167,11 +167,11 @@ namespace Local_DataBase
             if (MeasureIndex == "") return "0";
             else return MeasureIndex;
         }
-        public void InsertMeasurerInfo(string SQLversion, string DateTimes, string BodyType, string UserID, string UserName, string ModelName, string ModelSN, string UnitWeight, string Weight, string TareWeight, string NetWeight, string UserHeight, string UnitHeight, string BMI, string BMI_Unit, string Gender, string Age, string BF, string BF_Unit, string FFM, string FFM_Unit, string FM, string FM_Unit, string BM, string BM_Unit, string MM, string MM_Unit, string BMR, string BMR_Unit, string TBW, string TBW_Unit, string TBWp, string TBWp_Unit, string SMP, string SMP_Unit, string IMPEDANCE, string IMPEDANCE_Unit, string AGEM, string AGEM_Unit, string VFALEVEL, string VFALEVEL_Unit, string HEALTHSCORE, string HEALTHSCORE_Unit, string SM, string SM_Unit, string ECW, string ECW_Unit, string ICW, string ICW_Unit, string PM, string PM_Unit, string Birthday)
+        public void InsertMeasurerInfo(string DataBasePath, string DateTimes, string BodyType, string UserID, string UserName, string ModelName, string ModelSN, string UnitWeight, string Weight, string TareWeight, string NetWeight, string UserHeight, string UnitHeight, string BMI, string BMI_Unit, string Gender, string Age, string BF, string BF_Unit, string FFM, string FFM_Unit, string FM, string FM_Unit, string BM, string BM_Unit, string MM, string MM_Unit, string BMR, string BMR_Unit, string TBW, string TBW_Unit, string TBWp, string TBWp_Unit, string SMP, string SMP_Unit, string IMPEDANCE, string IMPEDANCE_Unit, string AGEM, string AGEM_Unit, string VFALEVEL, string VFALEVEL_Unit, string HEALTHSCORE, string HEALTHSCORE_Unit, string SM, string SM_Unit, string ECW, string ECW_Unit, string ICW, string ICW_Unit, string PM, string PM_Unit, string Birthday)
         {
             string[] values = new string[] { DateTimes, BodyType, UserID, UserName, ModelName, ModelSN, UnitWeight, TareWeight, NetWeight, UserHeight, UnitHeight, BMI, BMI_Unit, Gender, Age, BF, BF_Unit, FFM, FFM_Unit, FM, FM_Unit, BM, BM_Unit, MM, MM_Unit, BMR, BMR_Unit, TBW, TBW_Unit, TBWp, TBWp_Unit, SMP, SMP_Unit, IMPEDANCE, IMPEDANCE_Unit, AGEM, AGEM_Unit, VFALEVEL, VFALEVEL_Unit, HEALTHSCORE, HEALTHSCORE_Unit, SM, SM_Unit, ECW, ECW_Unit, ICW, ICW_Unit, PM, PM_Unit, Birthday };
             string[] marks = new string[values.Length];
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             for (int i = 0; i < values.Length; i++)
@@ -184,11 +184,11 @@ namespace Local_DataBase
             sqlite_cmd.Dispose();
             sqlite_conn.Dispose();
         }
-        public DataTable GetDataTable_Measurer_Register(string SQLversion)
+        public DataTable GetDataTable_Measurer_Register(string DataBasePath)
         {
             DataTable table = new DataTable();
-            string sql = "Data source=" + SQLversion;
-            sqlite_conn = new SQLiteConnection(sql);
+            string connectionString = "Data source=" + DataBasePath;
+            sqlite_conn = new SQLiteConnection(connectionString);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT * FROM Measurer_Register";
@@ -196,47 +196,47 @@ namespace Local_DataBase
             table.Load(sqlite);
             return table;
         }
-        public DataTable GetDataTable(string SQLversion, string table)
+        public DataTable GetDataTable(string DataBasePath, string table)
         {
-            SQLiteConnection conn = OpenConnection(SQLversion);
+            SQLiteConnection conn = OpenConnection(DataBasePath);
             SQLiteDataAdapter adapter = new SQLiteDataAdapter("SELECT * FROM " + table, conn);
             DataTable fromquery = new DataTable();
-            DataSet init = new DataSet();
-            init.Clear();
-            adapter.Fill(init);
-            fromquery = init.Tables[0];
+            DataSet ds = new DataSet();
+            ds.Clear();
+            adapter.Fill(ds);
+            fromquery = ds.Tables[0];
 
             if (conn.State == ConnectionState.Open)
                 conn.Close();
 
             return fromquery;
         }
-        public DataTable GetDataTableWHERE(string SQLversion, string table, string ID)
+        public DataTable GetDataTableWHERE(string DataBasePath, string table, string ID)
         {
-            SQLiteConnection conn = OpenConnection(SQLversion);
+            SQLiteConnection conn = OpenConnection(DataBasePath);
             SQLiteDataAdapter adapter = new SQLiteDataAdapter("SELECT * FROM " + table + " WHERE `UserID` LIKE @ID OR `UserName` LIKE @ID", conn);
             AddParameter(adapter.SelectCommand, "@ID", "%" + ID + "%");
             DataTable fromquery = new DataTable();
-            DataSet init = new DataSet();
-            init.Clear();
-            adapter.Fill(init);
-            fromquery = init.Tables[0];
+            DataSet ds = new DataSet();
+            ds.Clear();
+            adapter.Fill(ds);
+            fromquery = ds.Tables[0];
 
             if (conn.State == ConnectionState.Open)
                 conn.Close();
 
             return fromquery;
         }
-        public DataTable GetDataTableWHEREOnlyID(string SQLversion, string table, string ID)
+        public DataTable GetDataTableWHEREOnlyID(string DataBasePath, string table, string ID)
         {
-            SQLiteConnection conn = OpenConnection(SQLversion);
+            SQLiteConnection conn = OpenConnection(DataBasePath);
             SQLiteDataAdapter adapter = new SQLiteDataAdapter("SELECT * FROM " + table + " WHERE `UserID` LIKE @ID", conn);
             AddParameter(adapter.SelectCommand, "@ID", ID);
             DataTable fromquery = new DataTable();
-            DataSet init = new DataSet();
-            init.Clear();
-            adapter.Fill(init);
-            fromquery = init.Tables[0];
+            DataSet ds = new DataSet();
+            ds.Clear();
+            adapter.Fill(ds);
+            fromquery = ds.Tables[0];
 
             if (conn.State == ConnectionState.Open)
                 conn.Close();
@@ -245,23 +245,23 @@ namespace Local_DataBase
         }
         public SQLiteConnection OpenConnection(string database)
         {
-            SQLiteConnection SQLCom = new SQLiteConnection
+            SQLiteConnection connection = new SQLiteConnection
             {
                 ConnectionString = "Data Source=" + database+ ";Version=3;New=False;Compress=True;"
             };
 
-            if (SQLCom.State == ConnectionState.Open)
+            if (connection.State == ConnectionState.Open)
             {
-                SQLCom.Close();
+                connection.Close();
             }
 
-            SQLCom.Open();
-            return SQLCom;
+            connection.Open();
+            return connection;
         }
-        public int GetPDNumber(string SQLversion, string Order_No, string PcMac, string PcDate)
+        public int GetPDNumber(string DataBasePath, string Order_No, string PcMac, string PcDate)
         {
             string No = "";
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT COUNT(DISTINCT WiFi_Mac) AS total FROM test_record WHERE Judgement='OK' AND Order_No=@Order_No AND Station_Mac=@PcMac AND Create_Timestamp LIKE @PcDate";
@@ -275,23 +275,23 @@ namespace Local_DataBase
             }
             return Convert.ToInt32(No);
         }
-        public void InsertData(string SQLversion, string OrderNumber, string JobNumber, string TestMode, string SerialNumber, string ScaleVersion, string CountZero, string CountSpan, string Weight_1, string Weight_2, string Weight_3, string FirstTime, string FianlTime, string Judgement)
+        public void InsertData(string DataBasePath, string OrderNumber, string JobNumber, string TestMode, string SerialNumber, string ScaleVersion, string CountZero, string CountSpan, string Weight_1, string Weight_2, string Weight_3, string FirstTime, string FinalTime, string Judgement)
         {
-            string[] temp = new string[] { OrderNumber, JobNumber, TestMode, SerialNumber, ScaleVersion, CountZero, CountSpan, Weight_1, Weight_2, Weight_3, FirstTime, FianlTime, Judgement };
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            string[] values = new string[] { OrderNumber, JobNumber, TestMode, SerialNumber, ScaleVersion, CountZero, CountSpan, Weight_1, Weight_2, Weight_3, FirstTime, FinalTime, Judgement };
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "INSERT INTO `test_record`( `Order Number`,`Job Number`,`Test Mode`,`Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12)";
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < values.Length; i++)
             {
-                AddParameter(sqlite_cmd, "@p" + i, temp[i]);
+                AddParameter(sqlite_cmd, "@p" + i, values[i]);
             }
             sqlite_cmd.ExecuteNonQuery();
         }
-        public bool CheckWiFiMac(string SQLversion,string WiFiMac)
+        public bool CheckWiFiMac(string DataBasePath,string WiFiMac)
         {
             string Num = "";
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT 1 FROM test_record WHERE Judgement='OK' AND WiFi_Mac=@WiFiMac LIMIT 1";
@@ -304,16 +304,15 @@ namespace Local_DataBase
             if (Num == "1") return true; else return false;
             
         }
-        public DataTable ExportTitle(string SQLversion,string TabName)
+        public DataTable ExportTitle(string DataBasePath,string TabName)
         {
             DataTable table = new DataTable();
             DataSet ds = new DataSet();
-            string[] TitleX = new string[] { };
             try
             {
                 string sql = "PRAGMA table_info(" + TabName + ")";
-                string sql2 = "Data source=" + SQLversion;
-                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, sql2))//建立連線物件
+                string connectionString = "Data source=" + DataBasePath;
+                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, connectionString))//建立連線物件
                 {
                     ds.Clear();
                     adapter.Fill(ds);
@@ -328,7 +327,7 @@ namespace Local_DataBase
             }
             return table;
         }
-        public DataTable ExportExcel(string SQLversion,string Order_No)
+        public DataTable ExportExcel(string DataBasePath,string Order_No)
         {
             DataTable table = new DataTable();
             DataSet ds = new DataSet();
@@ -336,8 +335,8 @@ namespace Local_DataBase
             // Begin timing.
             stopwatch.Start();
             string sql = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp`, `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
-            string sql2 = "Data source=" + SQLversion;
-            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, sql2))
+            string connectionString = "Data source=" + DataBasePath;
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, connectionString))
             {
                 AddParameter(adapter.SelectCommand, "@Order_No", Order_No);
                 ds.Clear();
@@ -349,29 +348,29 @@ namespace Local_DataBase
             Console.WriteLine("{0} seconds with one transaction.", stopwatch.Elapsed.TotalSeconds);
             return table;    
         }
-        public string[] ExportExcel2(string SQLversion, string Order_No)
+        public string[] ExportExcel2(string DataBasePath, string Order_No)
         {
-            string[] TitleX = new string[] { };
-            using (SQLiteConnection conn = new SQLiteConnection("Data source=" + SQLversion))
+            string[] values = new string[] { };
+            using (SQLiteConnection conn = new SQLiteConnection("Data source=" + DataBasePath))
             {
                 conn.Open();
                 Stopwatch stopwatch = new Stopwatch();
                 // Begin timing.
                 stopwatch.Start();
-                using (SQLiteCommand fmd = new SQLiteCommand(conn))
+                using (SQLiteCommand command = new SQLiteCommand(conn))
                 {
                     using (var transaction = conn.BeginTransaction())
                     {
-                        fmd.CommandText = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp`, `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
-                        AddParameter(fmd, "@Order_No", Order_No);
-                        using (var rdr = fmd.ExecuteReader())
+                        command.CommandText = "SELECT  `No.`, `Order Number`, `Job Number`, `Test Mode`, `Serial Number`, `Scale Version`, `Count Zero`, `Count Span`, `Weight 1`, `Weight 2`, `Weight 3`, `First Time`, `Fianl Time`, `Judgement`, `Create_Timestamp`, `Update_Timestamp` FROM `test_record` WHERE  `Order Number`=@Order_No ORDER BY Create_Timestamp ASC";
+                        AddParameter(command, "@Order_No", Order_No);
+                        using (var rdr = command.ExecuteReader())
                         {
                             while (rdr.Read())
                             {
                                 for (int i = 0; i < rdr.FieldCount; i++)
                                 {
-                                    Array.Resize(ref TitleX, TitleX.Length + 1);
-                                    TitleX[TitleX.Length - 1] = rdr[i].ToString();
+                                    Array.Resize(ref values, values.Length + 1);
+                                    values[values.Length - 1] = rdr[i].ToString();
                                 }
                             }
                         }
@@ -384,12 +383,12 @@ namespace Local_DataBase
                 conn.Close();
                 
             }
-            return TitleX;
+            return values;
         }
-        public string[] ExportExcel1(string SQLversion, string Order_No)
+        public string[] ExportExcel1(string DataBasePath, string Order_No)
         {
-            string[] TitleX = new string[] { };
-            using (sqlite_conn = new SQLiteConnection("Data source=" + SQLversion))
+            string[] values = new string[] { };
+            using (sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath))
             {
                 sqlite_conn.Open();
                 Stopwatch stopwatch = new Stopwatch();
@@ -405,19 +404,19 @@ namespace Local_DataBase
                     {
                         for (int i = 0; i < sqlite.FieldCount; i++)
                         {
-                            Array.Resize(ref TitleX, TitleX.Length + 1);
-                            TitleX[TitleX.Length - 1] = sqlite[i].ToString();
+                            Array.Resize(ref values, values.Length + 1);
+                            values[values.Length - 1] = sqlite[i].ToString();
                         }
                     }
                 }
                 stopwatch.Stop();
             }
-            return TitleX;
+            return values;
         }
-        public string GetSNumber(string SQLversion, string Year ,string Month)
+        public string GetSNumber(string DataBasePath, string Year ,string Month)
         {
             string No = "";
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT IFNULL(MAX(Serial_No),'0') FROM sn_register WHERE Year=@Year AND Month=@Month;";
@@ -433,10 +432,10 @@ namespace Local_DataBase
             sqlite_conn.Dispose();
             return No;
         }
-        public string CHeckWIFIMAC(string SQLversion, string WiFiMac)
+        public string CHeckWIFIMAC(string DataBasePath, string WiFiMac)
         {
             string SN = "";
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT CASE WHEN COUNT(`S/N`)<>0 THEN `S/N` ELSE 0 END FROM test_record WHERE WiFi_Mac = @WiFiMac AND Judgement = 'OK'";
@@ -448,10 +447,10 @@ namespace Local_DataBase
             }
             return SN;
         }
-        public string InsertSN(string SQLversion, string SN9, string YY, string MM, string SN5)
+        public string InsertSN(string DataBasePath, string SN9, string YY, string MM, string SN5)
         {
             string SN = "";
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "INSERT INTO sn_register('S/N', Year, Month, Serial_No) VALUES (@SN9, @YY, @MM, @SN5);";
@@ -463,10 +462,10 @@ namespace Local_DataBase
 
             return SN;
         }
-        public string[] CheckOrderNumber(string SQLversion)
+        public string[] CheckOrderNumber(string DataBasePath)
         {
             string[] OrderNumber = new string[] { };
-            sqlite_conn = new SQLiteConnection("Data source=" + SQLversion);
+            sqlite_conn = new SQLiteConnection("Data source=" + DataBasePath);
             sqlite_conn.Open();
             sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "SELECT DISTINCT `Order Number` FROM `test_record`";
