@@ -765,7 +765,7 @@ namespace SmartDataManager
                             // Every line ends with a comma, so readers see one extra empty column
                             // at the end. Cell text is written unquoted, so a comma inside a value
                             // splits it across columns.
-                            columnNames += dataGridView1.Columns[i].HeaderText.ToString() + ",";
+                            columnNames += dataGridView1.Columns[i].HeaderText + ",";
                         }
                         output[0] += columnNames;
                         for (int i = 1; (i - 1) < dataGridView1.Rows.Count; i++)
